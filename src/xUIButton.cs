@@ -114,3 +114,9 @@ public class xUIButton : xUITouchable {
 	
 	
 }
+
+public enum BUTTON_ANIM{
+	BOUNCE,
+	PUSH,
+	NONE
+}

@@ -290,3 +290,11 @@ public class xUIScreen : xUICanvas
 
 	#endregion
 }
+
+public enum SCREEN_FADE{
+	NONE,
+	DOWNUP,
+	FADE,
+	SLIDE,
+	PARTSUP
+}

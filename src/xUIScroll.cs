@@ -840,3 +840,10 @@ public class xUIScroll : xUITouchable {
 		return false;
 	}
 }
+
+public enum ScrollBarPosition{
+	LEFT,
+	RIGHT,
+	TOP,
+	BOTTOM
+}
