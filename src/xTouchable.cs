@@ -168,7 +168,7 @@ public class xTouchable : MonoBehaviour {
 			// see if it's a zigzag back and forth touch
 			if((totalX > 0f && lastMovX < 0f) ||
 			   (totalX < 0f && lastMovX > 0f) ||
-			   (totalY < 0f && lastMovY > 0f) ||
+			   (totalY > 0f && lastMovY < 0f) ||
 			   (totalY < 0f && lastMovY > 0f) ||
 			   (totalX == 0f && totalY == 0f) ) {
 				startTouch.x = touch.x;
@@ -176,6 +176,8 @@ public class xTouchable : MonoBehaviour {
 				
 				flickTime = 0f;
 			}
+			lastMovX = totalX;
+			lastMovY = totalY;
 			
 			deltaTouch.x = netDrag.x;
 			deltaTouch.y = netDrag.y;

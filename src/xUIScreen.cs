@@ -58,7 +58,8 @@ public class xUIScreen : xUICanvas
 	{
 		xUIScreen xuiScreen = null;
 		
-		GameObject go = (GameObject)Instantiate( Resources.Load("gui/menu/screens/"+name) );
+		Object prefab = Resources.Load("gui/menu/screens/"+name);
+		GameObject go = prefab != null ? (GameObject)Instantiate( prefab ) : null;
 		if ( go != null )
 		{
 			go.name = name;

@@ -96,6 +96,7 @@ public class xUIScroll : xUITouchable {
 	/* 스크롤바 크기와 위치 계산 */
 	protected virtual void Awake(){
 		base.Awake();
+		cancelOnDragOut = CancelOnDragOut;
 		
 		{
 			var t=transform.Find("canvas");
