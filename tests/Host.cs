@@ -80,6 +80,29 @@ public abstract class Host
 		Up(x, y);
 	}
 
+	protected static shadowText Text(string name, Transform parent) {
+		GameObject go = Make(name, parent);
+		shadowText t = go.AddComponent<shadowText>();
+		t.front = Make("front", go.transform).AddComponent<TextMesh>();
+		t.back = Make("back", go.transform).AddComponent<TextMesh>();
+		t.front.gameObject.AddComponent<Renderer>().sharedMaterial = new Material("font");
+		t.back.gameObject.AddComponent<Renderer>().sharedMaterial = new Material("font");
+		return t;
+	}
+
+	protected static T Control<T>(string name, float x, float y, float w, float h, float z = 0) where T : xUITouchable, new() {
+		GameObject go = Make(name, null, x, y);
+		Box(go, w, h, z);
+		go.AddComponent<exSprite>();
+		return go.AddComponent<T>();
+	}
+
+	protected static int OneShots() {
+		int n = 0;
+		foreach(GameObject go in EngineHost.rootObjects) if(go.name == "One shot audio") n++;
+		return n;
+	}
+
 	protected static csoundbank SoundBank(int sources, float clipLength = 0.5f) {
 		csoundbank bank = Make("soundbank").AddComponent<csoundbank>();
 		bank.aclips = new AudioClip[csound.SE_GAME_COUNT];
@@ -90,4 +113,16 @@ public abstract class Host
 		csound.Init(bank.gameObject);
 		return bank;
 	}
+}
+
+// A control that notes what xUIBase hands it.
+public class Probe : xUITouchable
+{
+	public readonly List<string> log = new List<string>();
+
+	public override void OnTouchDown(int index, Vector2 p) { base.OnTouchDown(index, p); log.Add("down"); }
+	public override void OnTouchMove(int index, Vector2 p) { base.OnTouchMove(index, p); log.Add("move"); }
+	public override void OnTouchUp(int index, Vector2 p, TapType tap) { base.OnTouchUp(index, p, tap); log.Add("up " + tap); }
+	public override void OnTap(int index, Vector2 p) { log.Add("tap"); }
+	public override void OnHolding(ChargedInfo info, int state, float chargeTime) { log.Add("hold " + state); }
 }
