@@ -42,8 +42,6 @@ namespace UnityEngine
 		internal bool isAsset;
 		readonly Transform tf;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name) {
 			m_name = name;
 			tf = new Transform();

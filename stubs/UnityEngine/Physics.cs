@@ -7,8 +7,6 @@ namespace UnityEngine
 {
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
-
 		// The screen's centre looks down +z from the camera's position.
 		public Ray ScreenPointToRay(Vector3 p) {
 			return new Ray(ScreenToWorldPoint(new Vector3(p.x, p.y, 0)), new Vector3(0, 0, 1));
@@ -23,8 +21,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-
-		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
 	public class BoxCollider : Collider
@@ -32,7 +28,7 @@ namespace UnityEngine
 		public Vector3 center;
 		public Vector3 size = Vector3.one;
 
-		public override Bounds bounds { get { return new Bounds(transform.position + center, size); } }
+		public Bounds bounds { get { return new Bounds(transform.position + center, size); } }
 	}
 
 	public struct RaycastHit

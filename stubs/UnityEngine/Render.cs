@@ -29,7 +29,6 @@ namespace UnityEngine
 		public Material(string name) { this.name = name; }
 
 		public void SetTextureOffset(string prop, Vector2 offset) { offsets[prop] = offset; }
-		public Vector2 GetTextureOffset(string prop) { Vector2 v; return offsets.TryGetValue(prop, out v) ? v : Vector2.zero; }
 	}
 
 	public class Renderer : Component
