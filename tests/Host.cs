@@ -13,6 +13,8 @@ public abstract class Host
 
 	protected Host() {
 		EngineHost.Reset();
+		csound.listener = null;
+		csound.SetEnabled(true);
 		Application.logMessageReceived += (msg, stack, type) => { if(type == LogType.Error) errors.Add(msg); };
 	}
 

@@ -55,6 +55,5 @@ public class SoundTests : Host
 		csound.SeReq(csound.SE_MENU_OK);
 		Assert.False(bank.audiosrc[0].isPlaying);
 		Assert.Equal(0, OneShots());
-		csound.SetEnabled(true);
 	}
 }
