@@ -113,7 +113,9 @@ public static class Program
 		System.Console.WriteLine("title: " + text.front.text);
 
 		Tap(-300, 0);
-		System.Console.WriteLine("button: sound playing " + bank.audiosrc[0].isPlaying + ", scale " + button.transform.localScale.x.ToString("F2"));
+		bool playing = false;
+		foreach(GameObject go in EngineHost.rootObjects) if(go.name == "One shot audio") playing = go.GetComponent<AudioSource>().isPlaying;
+		System.Console.WriteLine("button: sound playing " + playing + ", scale " + button.transform.localScale.x.ToString("F2"));
 		Frames(40);
 		System.Console.WriteLine("button after 40 frames: scale " + button.transform.localScale.x.ToString("F2"));
 

@@ -239,7 +239,7 @@ public class csound
 	
 	public static void AllStop()
 	{
-		for(int i=0;i<2;i++) {
+		for(int i=0;i<audiosrc.Length;i++) {
 			audiosrc[i].Stop();
 		}
 	}
@@ -286,8 +286,7 @@ public class csound
 	}
 	
 	/// <summary>
-	/// With twod set, the clip is played at pos and the branch below still runs on source ix, so
-	/// source ix also plays it.
+	/// With twod set, the clip is played once at pos and source ix is left alone.
 	/// </summary>
 	public static void _PlaySound(int ix, int so_ef, bool _loop, bool _force, Vector3 pos, bool twod)
 	{
@@ -297,6 +296,7 @@ public class csound
 		
 		if(twod) {
 			AudioSource.PlayClipAtPoint(aclips[so_ef], pos, audiosrc[0].volume);
+			return;
 		}
 		
 		// valid sound index

@@ -14,7 +14,7 @@ public class SoundTests : Host
 		Assert.Same(bank.aclips[csound.SE_MENU_OK], s.clip);
 		Assert.True(s.isPlaying);
 		Assert.Equal(new Vector3(5, 5, 0), shot.transform.position);
-		Assert.Equal(new Vector3(5, 5, 0), bank.audiosrc[0].transform.position);
+		Assert.False(bank.audiosrc[0].isPlaying);
 		Frames(31);
 		Assert.False(s.isPlaying);
 	}
@@ -38,13 +38,17 @@ public class SoundTests : Host
 
 	[Fact]
 	public void ALoopPlaysOnSourceZeroUntilAllStop() {
-		csoundbank bank = SoundBank(2);
+		csoundbank bank = SoundBank(3);
 		csound.SeReqLoop(csound.SE_GAME_FOOTSTEPS);
 		Frames(120);
 		Assert.True(bank.audiosrc[0].isPlaying);
 		Assert.Same(bank.aclips[csound.SE_GAME_FOOTSTEPS], bank.audiosrc[0].clip);
+		csound.SeReq(csound.SE_GAME_HIT_AXE, new Vector3(1, 2, 0));
+		csound.SeReq(csound.SE_GAME_HIT_AXE, new Vector3(1, 2, 0));
 		csound.AllStop();
-		Assert.False(bank.audiosrc[0].isPlaying);
+		foreach(AudioSource s in bank.audiosrc) Assert.False(s.isPlaying);
+		SoundBank(1);
+		csound.AllStop();
 	}
 
 	[Fact]
