@@ -213,9 +213,9 @@ public class xUIScroll : xUITouchable {
 		else if( scrollMoved < topScroll ) scrollMoved = topScroll;
 
 		if(isVert){
-			canvas.transform.localPosition+=new Vector3(0,scrollMoved,0);
+			canvas.transform.localPosition=new Vector3(canvas.transform.localPosition.x,scrollMoved,canvasZ);
 		}else{
-			canvas.transform.localPosition+=new Vector3(-scrollMoved,0,0);
+			canvas.transform.localPosition=new Vector3(-scrollMoved,canvas.transform.localPosition.y,canvasZ);
 		}
 		/* 스크롤바 Puck이동 */
 		PositionPuck();
@@ -226,6 +226,8 @@ public class xUIScroll : xUITouchable {
 		scrollMoved = 0;
 		canvas.transform.localPosition = new Vector3(0,0,canvasZ);
 		scrollSpeed = 0;
+		if(isVert){ PositionPuck(); }
+		else{ puck.transform.localPosition=new Vector3(puck.width,puck.transform.localPosition.y,puck.transform.localPosition.z); }
 	}
 
 	/* 스크롤 리스트 초기화 */
@@ -697,10 +699,9 @@ public class xUIScroll : xUITouchable {
 		topScroll = minX;
 		
 		float padd=0;
-		// Horizontal content is shifted so its left edge starts at zero, and the offset is folded
-		// into the far extent before the range is computed.
+		// The range starts at zero: content left of zero is folded into the far extent, and a gap
+		// right of zero is part of the range, as in the vertical list.
 		if(topScroll > 0){
-			botScroll+=topScroll*2;
 			topScroll = 0;
 		}
 

@@ -87,6 +87,17 @@ public class ScrollTests : Host
 	}
 
 	[Fact]
+	public void AHorizontalRangeRunsFromZeroAndIsEmptyWithoutItems() {
+		xUIScroll s = List(false, 10);
+		foreach(Transform item in s.canvas.transform) item.localPosition += new Vector3(100, 0, 0);
+		s.Calc();
+		Assert.Equal(200f * 200 / 990, Puck(s).GetComponent<exSpriteBorder>().width, 2);
+		foreach(Transform item in s.canvas.transform) item.gameObject.SetActive(false);
+		s.Calc();
+		Assert.False(Puck(s).gameObject.activeSelf);
+	}
+
+	[Fact]
 	public void ContentThatFitsHidesTheBarsAndLocks() {
 		UIBase();
 		xUIScroll s = List(true, 3);
@@ -156,6 +167,8 @@ public class ScrollTests : Host
 		Assert.Equal(590f, Y(s), 3);
 		Assert.Equal(-(300 - 300f * 300 / 890), Puck(s).localPosition.y, 2);
 		Assert.True(s.itemIsVisible(last));
+		s.ScrollTo(300);
+		Assert.Equal(300f, Y(s), 3);
 		s.ResetCanvasScroll();
 		Assert.Equal(0f, Y(s));
 		Assert.Equal(-3f, s.canvas.transform.localPosition.z);
