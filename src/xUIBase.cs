@@ -4,7 +4,7 @@ using System;
 
 /// <summary>
 /// Routes touches to the topmost xUITouchable under each finger; one active instance is reachable
-/// through inst, which OnDestroy clears.
+/// through inst, which OnDestroy clears along with the gesture handlers.
 /// </summary>
 public class xUIBase : MonoBehaviour{
 
@@ -65,6 +65,7 @@ public class xUIBase : MonoBehaviour{
 	
 	void OnDestroy(){
 		inst = null;
+		DisableDrag();
 	}
 	
 	public virtual void EnableDrag(){
@@ -212,8 +213,13 @@ public class xUIBase : MonoBehaviour{
 				// Only horizontal exit is checked; moving out above or below the collider keeps
 				// the touch.
 				if(guiray.origin.x < touches[index].box.bounds.min.x || guiray.origin.x > touches[index].box.bounds.max.x){
-					// Dropping the slot means the control receives no touch up for this finger.
+					// Dropping the slot means the control receives no touch up for this finger; a
+					// scroller under it is released.
 					touches[index] = null;
+					if(underScroller != null){
+						underScroller.OnTouchUp(index, pos, TapType.DRAG);
+						underScroller = null;
+					}
 					return found;
 				}
 			}

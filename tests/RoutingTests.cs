@@ -89,8 +89,11 @@ public class RoutingTests : Host
 		Tap(0, 0);
 		m.Stop();
 		Tap(0, 0);
-		Assert.Equal(new[] { "down", "up TAP", "tap" }, p.log);
 		Assert.False(m.isDraggable);
+		m.EnableDrag();
+		Object.Destroy(m.gameObject);
+		Tap(0, 0);
+		Assert.Equal(new[] { "down", "up TAP", "tap" }, p.log);
 	}
 
 	[Fact]

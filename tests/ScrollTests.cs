@@ -208,6 +208,25 @@ public class ScrollTests : Host
 	}
 
 	[Fact]
+	public void ADragOutOfACancellingControlReleasesTheScrollerUnderIt() {
+		UIBase();
+		xUIScroll s = List(true, 10);
+		GameObject item = Sprite<exSprite>("item0", s.canvas.transform, 0, 0, 1, 1).gameObject;
+		Box(item, 180, 80, -10).center = new Vector3(100, -40, -10);
+		item.AddComponent<Probe>().cancelOnDragOut = true;
+		Down(100, -40);
+		Drag(100, -40, 100, 0, 2);
+		Drag(100, 0, 400, 0, 2);
+		Assert.False(s.isHolding);
+		Frames(60);
+		float y = Y(s);
+		Control<Probe>("other", -300, 0, 100, 100);
+		Down(-300, 0);
+		Drag(-300, 0, -300, 100, 2);
+		Assert.Equal(y, Y(s));
+	}
+
+	[Fact]
 	public void CancelOnDragOutStopsTheListWhenDraggedOutSideways() {
 		UIBase();
 		xUIScroll s = List(true, 10, true);
