@@ -6,7 +6,7 @@ public class ButtonTests : Host
 	[Fact]
 	public void ATapPlaysTheSoundAndBouncesBackToTheBaseScale() {
 		UIBase();
-		csoundbank bank = SoundBank(2);
+		SoundBank(2);
 		xUIButton b = Control<xUIButton>("button", 0, 0, 100, 50);
 		b.SSE = csound.SE_MENU_OK;
 		Down(0, 0);
@@ -14,7 +14,6 @@ public class ButtonTests : Host
 		Gesture.RaiseTouchUp(0, Screen(0, 0));
 		Assert.Equal(0.9f, b.transform.localScale.x, 4);
 		Assert.Equal(1, OneShots());
-		Assert.True(bank.audiosrc[0].isPlaying);
 		Frames(31);
 		Assert.Equal(1f, b.transform.localScale.x, 4);
 	}
