@@ -7,9 +7,12 @@ public class xUtilRotate : MonoBehaviour {
 	public float rotXSpeed;
 	public float rotYSpeed;
 	public float rotZSpeed;
+	// Kept here, since the engine reads x back within -90 to 90 and a turn through it would stall.
+	Vector3 eAng;
 	
 	// Use this for initialization
 	void Start () {
+		eAng = transform.localEulerAngles;
 	}
 	
 	// Update is called once per frame
@@ -18,9 +21,8 @@ public class xUtilRotate : MonoBehaviour {
 		float dt = Time.deltaTime;
 		
 		// pay attention to ABSOLUTE ROTATION vs LOCAL ROTATION !
-		transform.localEulerAngles = new Vector3(transform.localEulerAngles.x + rotXSpeed * dt,
-		                                         transform.localEulerAngles.y + rotYSpeed * dt,
-		                                         transform.localEulerAngles.z + rotZSpeed * dt);
+		eAng += new Vector3(rotXSpeed * dt, rotYSpeed * dt, rotZSpeed * dt);
+		transform.localEulerAngles = eAng;
 
 	}
 }
