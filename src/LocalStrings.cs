@@ -148,8 +148,8 @@ public class LocalStrings {
 		// arguments with no matching placeholder. It throws FormatException if a placeholder index
 		// is higher than the number of arguments supplied. Every language variant of a key
 		// therefore needs placeholder indices within the argument count that callers pass.
-		meshTexts.Add("STAGE_STAR_COLLECT_MISSION",										new string[] { "ステージスターを{0}個集めよう", "Collect {0} story stage stars.", "" });
-		meshTexts.Add("STAGE_STAR_COLLECT_MISSION_DESC",								new string[] { "クリスタル{0}個", "Get {0} crystals.", "クリスタル{0}個\",\"Get {0} crystals." });
+		meshTexts.Add("STAGE_STAR_COLLECT_MISSION",										new string[] { "ステージスターを{0}個集めよう", "Collect {0} story stage stars.", "Collect {0} story stage stars." });
+		meshTexts.Add("STAGE_STAR_COLLECT_MISSION_DESC",								new string[] { "クリスタル{0}個", "Get {0} crystals.", "Get {0} crystals." });
 		meshTexts.Add("COMMUNICATION", 													new string[] { "通信", "Send", "การสื่อสาร" });
 		meshTexts.Add("CONFIG", 														new string[] { "設定", "Settings", "ตั้งค่า" });
 		meshTexts.Add("CONNECT_ERROR", 													new string[] { "接続エラーが発生しました。", "Connection error.", "เชื่อมต่อผิดพลาดเกิดขึ้น" });
@@ -180,9 +180,9 @@ public class LocalStrings {
 		meshTexts.Add("LEGIONSURVIVE", 													new string[] { "{0}部隊全滅", "{0} Legion\nDestroyed", "<={0} Legions\nDestroyed" });
 		meshTexts.Add("LEGIONSSURVIVE", 												new string[] { "{0}部隊全滅", "{0} Legions\nDestroyed", "<={0} Legions\nDestroyed" });
 		meshTexts.Add("DESTROY_OUTPOST", 												new string[] { "前哨基地{0}\n破壊", "Destroy {0}\nOutpost", "Destroy {0}\nOutpost" });
-		meshTexts.Add("DEFEND_OUTPOST", 												new string[] { "前哨基地{0}\n防衛", "Defend {0}\nOutpost", "Destroy {0}\nOutpost" });
+		meshTexts.Add("DEFEND_OUTPOST", 												new string[] { "前哨基地{0}\n防衛", "Defend {0}\nOutpost", "Defend {0}\nOutpost" });
 		meshTexts.Add("DESTROY_OUTPOSTS", 												new string[] { "前哨基地{0}\n破壊", "Destroy {0}\nOutposts", "Destroy {0}\nOutpost" });
-		meshTexts.Add("DEFEND_OUTPOSTS", 												new string[] { "前哨基地{0}\n防衛", "Defend {0}\nOutposts", "Destroy {0}\nOutpost" });
+		meshTexts.Add("DEFEND_OUTPOSTS", 												new string[] { "前哨基地{0}\n防衛", "Defend {0}\nOutposts", "Defend {0}\nOutposts" });
 		meshTexts.Add("DETAIL", 														new string[] { "詳細", "Detail", "รายละเอียด" });
 		meshTexts.Add("DIFFICULTY_LEVEL_SELECTION", 									new string[] { "難易度選択", "Difficulty", "เลือกระดับความยาก" });
 		meshTexts.Add("DISPLAY_SKILL_FX", 												new string[] { "スキル演出表示", "Skill cut scenes", "แสดงสกิลเอฟเฟค" });
@@ -255,10 +255,10 @@ public class LocalStrings {
 		meshTexts.Add("INPUT_INVITE_CODE", 												new string[] { "招待コード入力", "Invite code entry", "ใส่รหัสคำเชิญ" });
 		meshTexts.Add("INVITE_FRIENDS", 												new string[] { "友達招待", "Invite Friends", "เชิญเพื่อน" });
 		meshTexts.Add("INVITE_GUILD_SENT", 												new string[] { "メンバーにギルドの招待を送りました。", "Invitation to guild was sent.", "เราได้ส่งคำเชิญของสมาชิกกิลด์" });
-		meshTexts.Add("INVITE_MAIL_MSG",												new string[] { "友達が入力すると、クリスタルがもらえる！\n1人招待でクリスタル×5個GET!10人目はなんとクリスタル×25個!!\n（11人目以降は5個、20人目は25個、以降繰り返し)\n\n※招待特典付与はAndroidユーザーの招待者と被招待者の方限定です。\n", "Crystals will be recieved after code is entered!\n5 crystals for each invitation! 25 crystals for the 10th person entered!!\n(11 person and later five crystals.", " 20 glance is repeated 25" });
+		meshTexts.Add("INVITE_MAIL_MSG",												new string[] { "友達が入力すると、クリスタルがもらえる！\n1人招待でクリスタル×5個GET!10人目はなんとクリスタル×25個!!\n（11人目以降は5個、20人目は25個、以降繰り返し)\n\n※招待特典付与はAndroidユーザーの招待者と被招待者の方限定です。\n", "Crystals will be recieved after code is entered!\n5 crystals for each invitation! 25 crystals for the 10th person entered!!\n(11 person and later five crystals. 20 glance is repeated 25", "Crystals will be recieved after code is entered!\n5 crystals for each invitation! 25 crystals for the 10th person entered!!\n(11 person and later five crystals. 20 glance is repeated 25" });
 		meshTexts.Add("INVITE_MAIL_SUBJECT", 											new string[] { "Legend of Warへ招待します", "Invitation to Legend of War", "คุณจะได้รับเชิญเข้าสู่ Legend of War" });
 		meshTexts.Add("INVITE_NUM", 													new string[] { "招待完了人数", "Invitations entered", "จำนวนการเสร็จสิ้นตามคำเชิญของผู้คน" });
-		meshTexts.Add("INVITE_REWARD_MSG", 												new string[] { "友達が入力すると、クリスタルがもらえる！", "You and tyour friend will get crystals for entering this code!", " get Crystal!" });
+		meshTexts.Add("INVITE_REWARD_MSG", 												new string[] { "友達が入力すると、クリスタルがもらえる！", "You and tyour friend will get crystals for entering this code!", "You and tyour friend will get crystals for entering this code!" });
 		meshTexts.Add("INVITE_REWARD_MSG2", 											new string[] { "1人招待でクリスタル×5GET。10人目以降はクリスタル×25GET！", "5 crystals per invitaion. 25 crystals for the 10th person!", "คริสตัล× 5GET ในหนึ่งคำเชิญ 10 คนและต่อมาคริสตัล× 25GET!" });
 		meshTexts.Add("LAST_WEEK", 														new string[] { "先週", "Last Week", "สัปดาห์ที่แล้ว" });
 		meshTexts.Add("LEADER", 														new string[] { "リーダー", "Leader", "ผู้นำ" });
@@ -293,7 +293,7 @@ public class LocalStrings {
 		meshTexts.Add("NOT_ENOUGH_GOLD_TO_CREATE_GUILD", 								new string[] { "ギルドを作成するためのゴールド\nが足りません。", "Not enough gold\nto create a guild", "ทองไม่พอ\nที่จะสร้างกิลด์" });
 		meshTexts.Add("NOT_ENOUGH_GUILD_POINT", 										new string[] { "ギルドポイントが足りません。\nギルドに活用して、ポイント\nを貯めてください！", "Not enough guild points.\nSend and recieve reinforcements\n to get more points!", "Guild point ไม่พอ\nLeverage ใน Guild\nกรุณาสะสมคะแนน!" });
 		meshTexts.Add("NOT_ENOUGH_ORE", 												new string[] { "鉱石が足りない、", "Not enough ore.", "แร่ไม่พอ" });
-		meshTexts.Add("NOT_ENOUGH_STAMINA", 											new string[] { "部隊の最大スタミナが足りません。\n砦にて、食糧庫を強化してください。", "Not enough stamina\nto play this event.\nLevel up your Grainery to increase legion stamina.", " please to strengthen the food pantry." });
+		meshTexts.Add("NOT_ENOUGH_STAMINA", 											new string[] { "部隊の最大スタミナが足りません。\n砦にて、食糧庫を強化してください。", "Not enough stamina\nto play this event.\nLevel up your Grainery to increase legion stamina.", "Not enough stamina\nto play this event.\nLevel up your Grainery to increase legion stamina." });
 		meshTexts.Add("NOTICE_SETTINGS", 												new string[] { "通知設定", "Notification settings", "ตั้งค่าแจ้งเตือน" });
 		meshTexts.Add("NOTIFICATION", 													new string[] { "お知らせ", "Announcements", "แจ้ง" });
 		meshTexts.Add("NUMBER_CRYSTAL_PURCHASED", 										new string[] { "購入したクリスタルの数", "Purchased crystals", "จำนวนคริสตัลที่ซื้อ" });
@@ -403,7 +403,7 @@ public class LocalStrings {
 		meshTexts.Add("YOUR_INVITE_CODE", 												new string[] { "あなたの招待コード", "Your invite code", "รหัสคำเชิญของคุณ" });
 		meshTexts.Add("TRADE_LAW_DESCRIBED", 											new string[] { "特定商取引法記載", "Terms of service", "กฎหมายการค้าเฉพาะอธิบาย" });
 		meshTexts.Add("DISPLAY_FUND_SETTLEMENT_METHOD", 								new string[] { "資金決済法に基づく表示", "Terms of payment", "จอแสดงผลขึ้นอยู่กับวิธีการตั้งถิ่นฐานของกองทุน" });
-		meshTexts.Add("WON_1_CRYSTAL", 													new string[] { "５クリスタル獲得！", "You got 5 crystals!", "ได้รับรางวัล 1 คริสตัล!" });
+		meshTexts.Add("WON_1_CRYSTAL", 													new string[] { "５クリスタル獲得！", "You got 5 crystals!", "ได้รับรางวัล 5 คริสตัล!" });
 		meshTexts.Add("NO", 															new string[] { "いいえ", "No", "ไม่" });
 		meshTexts.Add("YES", 															new string[] { "はい", "OK", "ใช่" });
 		meshTexts.Add("ASK_FOR_CONSTRUCTION", 											new string[] { "素材は半分しかもどりませんが、\n本当に工事をキャンセルしますか？", "If you cancel only half of your\nresources will be returned.\nAre you sure?", "วัสดุไม่ใช้เวลาเพียงครึ่งหนึ่ง\nคุณแน่ใจหรือไม่ว่าคุณต้องการยกเลิกการทำงานก่อสร้าง?" });

@@ -80,6 +80,7 @@ public class shadowText : MonoBehaviour {
 	/// SetMaterialAlpha, which otherwise has no materials to change.
 	/// </summary>
 	public void SetMaterial() {
+		OnDestroy();
 		frontM = new Material(front.GetComponent<Renderer>().sharedMaterial);
 		front.GetComponent<Renderer>().material = frontM;
 		backM = new Material(back.GetComponent<Renderer>().sharedMaterial);
@@ -93,6 +94,14 @@ public class shadowText : MonoBehaviour {
 		size = s;
 		front.characterSize = s;
 		back.characterSize = s;
+		// Start also sets the shadow offset for the new size.
+		Start();
+	}
+	
+	// The material copies are this text's own, so they go with it or with the next SetMaterial.
+	void OnDestroy() {
+		if(frontM != null) Destroy(frontM);
+		if(backM != null) Destroy(backM);
 	}
 	
 	// Update is called once per frame

@@ -235,6 +235,7 @@ public class xTouchable : MonoBehaviour {
 			return;
 		}
 		Debug.Log("doCancelTouch??");
+		tapFlg = false;
 	}
 	
 	protected virtual void doMultiFinger(Vector2 touch1, TouchPhase phase1, Vector2 touch2, TouchPhase phase2) {

@@ -226,7 +226,7 @@ public class xUIScreen : xUICanvas
 				FadeParts[i].transform.localPosition = Vector3.Lerp(FadeOrigPos[i],FadeOrigPos[i]-Vector3.up*200,subPercent);
 				
 				subPercentText = Mathf.Clamp01((v-(i/PartsRows)*rowWait)/animTime);
-				subPercentText = TweenFunc.easeOutCubic(1.0f,0.0f,textPercent);
+				subPercentText = TweenFunc.easeOutCubic(1.0f,0.0f,subPercentText);
 				xUtil.SetExAlpha(FadeParts[i],subPercentText,saveAlphas);
 			}
 			break;

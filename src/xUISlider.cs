@@ -190,18 +190,21 @@ public class xUISlider : MonoBehaviour {
 		MinValue = min;
 		ValueT = MaxValue - MinValue;
 		value = 0;
+		SetValue();
 	}
 	
 	public void SetLimit(float lim){
 		Limit = lim;
 		
-		if(LimitLine != null && Limit < MaxValue){
+		if(LimitLine != null && Limit > 0 && Limit < MaxValue){
 			// 限界値の場所を決めて、表示させます。
 			float rd = (lim - MinValue) / ValueT;
 		
 			float mpx = rd * MaxW;
 			LimitLine.gameObject.SetActive(true);
 			LimitLine.transform.localPosition = new Vector3(PuckMinX + mpx,PuckY,PuckZ);
+		}else if(LimitLine != null){
+			LimitLine.gameObject.SetActive(false);
 		}
 	}
 	
