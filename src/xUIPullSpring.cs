@@ -36,6 +36,10 @@ public class xUIPullSpring : xUITouchable {
 		dragAreaFill.color = dragAreaCol;
 	}
 	
+	void OnDestroy(){
+		Destroy(dragAreaFillMat);
+	}
+	
 	public void SetTouchPosition(Transform p, float w){
 		useDownArea = true;
 		touchDownPosition = p;
