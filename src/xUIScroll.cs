@@ -245,8 +245,8 @@ public class xUIScroll : xUITouchable {
 
 	/* 스크롤 초기화 */
 	public void  Calc(){
-		if(isVert){ CalculateScrollParam(); }//Caculate
-		else{ CalculateScrollParamLR(); }//CaculateLR
+		if(isVert){ CalculateScrollParam(); }
+		else{ CalculateScrollParamLR(); }
 
 		SetPuck();
 
@@ -313,9 +313,9 @@ public class xUIScroll : xUITouchable {
 		/* 스크롤이 이동 중이면*/
 		if( scrollSpeed != 0 ){
 			if(isVert){
-				ScollMove(scrollSpeed*dt*scrollspdrat);
+				ScrollMove(scrollSpeed*dt*scrollspdrat);
 			}else{
-				ScollMoveLR(scrollSpeed*dt*scrollspdrat);
+				ScrollMoveLR(scrollSpeed*dt*scrollspdrat);
 			}
 			// Momentum decays by a fixed 40 px/s every frame, regardless of frame time, until it
 			// reaches zero.
@@ -355,8 +355,8 @@ public class xUIScroll : xUITouchable {
 			}
 
 			if( g != 0 ){
-				if(isVert){	ScollMove(g);	}
-				else{	ScollMoveLR(g);	}
+				if(isVert){	ScrollMove(g);	}
+				else{	ScrollMoveLR(g);	}
 			}else{
 				if(tickIndex!=nt && OnTickChanged!=null){ OnTickChanged( (TickIsReverse) ?  -nt : nt ); }
 				tickIndex = nt;
@@ -396,9 +396,9 @@ public class xUIScroll : xUITouchable {
 			doTickAnimate=false;
 		
 			if(isVert){
-				ScollMove(calcedPos);
+				ScrollMove(calcedPos);
 			}else{
-				ScollMoveLR(calcedPos);
+				ScrollMoveLR(calcedPos);
 			}
 			if(OnTickChanged!=null){ OnTickChanged((TickIsReverse) ? (-tick) : tick); }
 		}
@@ -462,10 +462,10 @@ public class xUIScroll : xUITouchable {
 			float dy=0;
 			if(isVert){
 				dy = (p.y - lastTouchPos.y);
-				ScollMove( dy * scrollspdrat );
+				ScrollMove( dy * scrollspdrat );
 			}else{
 				dy = p.x - lastTouchPos.x;
-				ScollMoveLR( dy*scrollspdrat );
+				ScrollMoveLR( dy*scrollspdrat );
 			}
 			
 			/* 터치 위치에 따라 변경 */
@@ -539,9 +539,9 @@ public class xUIScroll : xUITouchable {
 						if(r.yMax>maxY){ maxY=r.yMax; }
 						if(r.yMin<minY){ minY=r.yMin; }
 					}else{
-						exSpriteBorder child1 = child.GetComponent<exSpriteBorder>();
-						if(child1 != null){
-							r=xUtil.GetSpriteBorderRect(transform,child1);
+						exSpriteBorder exSB = child.GetComponent<exSpriteBorder>();
+						if(exSB != null){
+							r=xUtil.GetSpriteBorderRect(transform,exSB);
 							if(r.yMax>maxY){ maxY=r.yMax; }
 							if(r.yMin<minY){ minY=r.yMin; }
 						}
@@ -576,7 +576,7 @@ public class xUIScroll : xUITouchable {
 	}
 		
 	/* 캔버스 이동경로 */
-	private void ScollMove(float dy){
+	private void ScrollMove(float dy){
 		/* 이동할 스프라이트가 없으면 끊음*/
 		if(LockScrollIfFit && ScrollHeight==0){ return; }
 		if(doTickAnimate){ return; }
@@ -659,8 +659,6 @@ public class xUIScroll : xUITouchable {
 
 
 
-	/* ScrollPumility Start */
-
 	/* 가로 스크롤 */
 	public void CalculateScrollParamLR(){
 		
@@ -685,9 +683,9 @@ public class xUIScroll : xUITouchable {
 						if(r.xMax>maxX){ maxX=r.xMax; }
 						if(r.xMin<minX){ minX=r.xMin; }
 					}else{
-						exSpriteBorder child1 = child.GetComponent<exSpriteBorder>();
-						if(child1 != null){
-							r=xUtil.GetSpriteBorderRect(transform,child1);
+						exSpriteBorder exSB = child.GetComponent<exSpriteBorder>();
+						if(exSB != null){
+							r=xUtil.GetSpriteBorderRect(transform,exSB);
 							if(r.xMax>maxX){ maxX=r.xMax; }
 							if(r.xMin<minX){ minX=r.xMin; }
 						}
@@ -724,7 +722,7 @@ public class xUIScroll : xUITouchable {
 	}
 	
 	/* 캔버스 이동경로 */
-	private void ScollMoveLR(float dx){
+	private void ScrollMoveLR(float dx){
 		/* 이동할 스프라이트가 없으면 끊음*/
 		if(LockScrollIfFit && ScrollHeight==0){ return; }
 		if(doTickAnimate){ return; }
@@ -799,7 +797,6 @@ public class xUIScroll : xUITouchable {
 			}
         }
 	}
-	/* ScrollBility End */
 
 
 
@@ -817,10 +814,10 @@ public class xUIScroll : xUITouchable {
 		if(exS != null){
 			itemRect=xUtil.GetSpriteRect(transform,exS);
 		}else{
-			exSpriteBorder child1 = spr_go.GetComponent<exSpriteBorder>();
+			exSpriteBorder exSB = spr_go.GetComponent<exSpriteBorder>();
 
-			if(child1 != null){
-				itemRect=xUtil.GetSpriteBorderRect(transform,child1);
+			if(exSB != null){
+				itemRect=xUtil.GetSpriteBorderRect(transform,exSB);
 			}
 		}
 		
