@@ -58,11 +58,11 @@ public class xTouchable : MonoBehaviour {
 			bool down = Input.GetMouseButtonDown(0);
 
 			if(Input.GetMouseButtonUp(0)) {
-				Vector2 t = (Vector2)Input.mousePosition;
+				Vector2 t = Input.mousePosition;
 				doTouchSelect(t, TouchPhase.Ended);
 			}
 			else if(Input.GetMouseButton(0)) {
-				Vector2 t = (Vector2)Input.mousePosition;
+				Vector2 t = Input.mousePosition;
 				doTouchSelect(t, (down ? TouchPhase.Began : TouchPhase.Moved));
 			}
 		}

@@ -137,7 +137,7 @@ public class xUIBase : MonoBehaviour{
 	}
 	
 	public void OnTouchDown(int index, Vector2 pos){	
-		Ray guiray = guicamera.ScreenPointToRay((Vector3)pos);
+		Ray guiray = guicamera.ScreenPointToRay(pos);
 		// Hit testing runs before the per-touch state is reset, so handlers see the previous drag
 		// values.
 		TouchDownGUI(guiray, index, pos);
@@ -209,7 +209,7 @@ public class xUIBase : MonoBehaviour{
 		bool found = false;
 		if(touches.Length > index && index >= 0 && touches[index] != null){
 			if(touches[index].cancelOnDragOut){
-				Ray guiray = guicamera.ScreenPointToRay((Vector3)pos);
+				Ray guiray = guicamera.ScreenPointToRay(pos);
 				// Only horizontal exit is checked; moving out above or below the collider keeps
 				// the touch.
 				if(guiray.origin.x < touches[index].box.bounds.min.x || guiray.origin.x > touches[index].box.bounds.max.x){
@@ -228,7 +228,7 @@ public class xUIBase : MonoBehaviour{
 			if(underScroller != null){
 				underScroller.OnTouchMove(index, pos);
 				if(underScroller.cancelOnDragOut){
-					Ray guiray = guicamera.ScreenPointToRay((Vector3)pos);					
+					Ray guiray = guicamera.ScreenPointToRay(pos);					
 					if(guiray.origin.x < underScroller.box.bounds.min.x || guiray.origin.x > underScroller.box.bounds.max.x){						
 						underScroller = null;
 						return found;

@@ -63,7 +63,7 @@ public class xUIPullSpring : xUITouchable {
 				return;
 			}
 			// The pull is anchored at the set position, not where the finger landed.
-			p = (Vector2)touchDownPosition.position;
+			p = touchDownPosition.position;
 			
 		}
 		

@@ -20,7 +20,7 @@ public class xUISwitch : xUITouchable {
 	/// <summary>
 	/// どのような振る舞いをするのか?
 	/// </summary>
-	public xUISwitch.SWITCH_BEHAVIOR SwitchBehavior = SWITCH_BEHAVIOR.COLOR;
+	public SWITCH_BEHAVIOR SwitchBehavior = SWITCH_BEHAVIOR.COLOR;
 	public enum SWITCH_BEHAVIOR
 	{
 		COLOR,
