@@ -79,30 +79,27 @@ public class xTouchable : MonoBehaviour {
 	
 	// flick speed decrease if no touch is made on the controls
 	void flickSpeedDecrease() {
-		float ftolerance = FlickTolerance;
-		float dwn = FlickDecrease;
-		
 		if(deltaTouch.x != 0f || deltaTouch.y != 0f) {
 			// Each axis drops by FlickDecrease per frame until it falls under FlickTolerance, then
 			// snaps to 0. Example: 120 with defaults goes 115, 110 … 50, 45, then 0.
-			if(Mathf.Abs(deltaTouch.x) < ftolerance) {
+			if(Mathf.Abs(deltaTouch.x) < FlickTolerance) {
 				deltaTouch.x = 0f;
 			}
 			else if(deltaTouch.x < 0f) {
-				deltaTouch.x += dwn;
+				deltaTouch.x += FlickDecrease;
 			}
 			else {
-				deltaTouch.x -= dwn;
+				deltaTouch.x -= FlickDecrease;
 			}
 			
-			if(Mathf.Abs(deltaTouch.y) < ftolerance) {
+			if(Mathf.Abs(deltaTouch.y) < FlickTolerance) {
 				deltaTouch.y = 0f;
 			}
 			else if(deltaTouch.y < 0f) {
-				deltaTouch.y += dwn;
+				deltaTouch.y += FlickDecrease;
 			}
 			else {
-				deltaTouch.y -= dwn;
+				deltaTouch.y -= FlickDecrease;
 			}
 		}
 	}

@@ -342,8 +342,7 @@ public class xUIScroll : xUITouchable {
 		// the step lands exactly, the tick index is committed and OnTickChanged fires only if it
 		// changed.
 		if(!isHolding && tickSize > 0&&!tickMoveStopped){
-			var nt=nextTick;
-			var cTick=(tickSize * nt);
+			var cTick=(tickSize * nextTick);
 
 			float g=0;
 			if( scrollMoved > cTick ){
@@ -358,8 +357,8 @@ public class xUIScroll : xUITouchable {
 				if(isVert){	ScrollMove(g);	}
 				else{	ScrollMoveLR(g);	}
 			}else{
-				if(tickIndex!=nt && OnTickChanged!=null){ OnTickChanged( (TickIsReverse) ?  -nt : nt ); }
-				tickIndex = nt;
+				if(tickIndex!=nextTick && OnTickChanged!=null){ OnTickChanged( (TickIsReverse) ?  -nextTick : nextTick ); }
+				tickIndex = nextTick;
 
 				tickDir = 0;
 				tickMoveStopped = true;
@@ -552,8 +551,7 @@ public class xUIScroll : xUITouchable {
 		botScroll=minY-CanvasPad;
 		topScroll = maxY;
 		
-		float padd=0;
-		if(topScroll < 0){ padd=-topScroll; topScroll=0; }
+		if(topScroll < 0){ topScroll=0; }
 
 
 		// Scroll range is the content extent minus the visible height; content spanning 0 down to
@@ -696,7 +694,6 @@ public class xUIScroll : xUITouchable {
 		botScroll=maxX+CanvasPad;
 		topScroll = minX;
 		
-		float padd=0;
 		// The range starts at zero: content left of zero is folded into the far extent, and a gap
 		// right of zero is part of the range, as in the vertical list.
 		if(topScroll > 0){
