@@ -8,7 +8,7 @@ using System;
 /// </summary>
 public class xUIBase : MonoBehaviour{
 
-	public const int MASK_GUIOBJ = 1 << 8;
+	public const int MASK_GUIOBJ = 1 << LAYER_GUIOBJ;
 	public const int LAYER_GUIOBJ = 8;
 	
 	

@@ -7,7 +7,7 @@ public class xUIButton : xUITouchable {
 	/// <summary>
 	/// Sound effect id played on tap; a negative value plays nothing.
 	/// </summary>
-	public int SSE=34;
+	public int SSE=csound.SE_MENU_OK;
 	
 	private bool isAnimating = false;
 	private float elap = 0;	

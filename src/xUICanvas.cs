@@ -25,9 +25,9 @@ public class xUICanvas : MonoBehaviour{
 			}	
 		}		
 		
-		// Language 0 keeps the textures as authored; other languages load a texture named after
+		// Japanese keeps the textures as authored; other languages load a texture named after
 		// the current one plus the language suffix.
-		if(LocalStrings.LANG != 0 && localizedSprite != null && localizedSprite.Length>0){
+		if(LocalStrings.LANG != LocalStrings.JPN && localizedSprite != null && localizedSprite.Length>0){
 			for(int i=0;i<localizedSprite.Length;i++){	
 				Renderer ren = localizedSprite[i].GetComponent<Renderer>();
 				Texture2D tex = Resources.Load("images/Localize/" + ren.material.mainTexture.name + LocalStrings.LANG_EXT) as Texture2D;
