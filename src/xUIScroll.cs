@@ -523,7 +523,7 @@ public class xUIScroll : xUITouchable {
 		/* 스프라이트 체크 */
 		foreach(Transform child in canvas.transform){
 			/* 없으면 패스 */
-			if(!child.gameObject.activeSelf){}else{
+			if(child.gameObject.activeSelf){
 				Rect r;
 				
 				exSprite exS = child.GetComponent<exSprite>();
@@ -666,7 +666,7 @@ public class xUIScroll : xUITouchable {
 		/* 스프라이트 체크 */
 		foreach(Transform child in canvas.transform){
 			/* 없으면 패스 */
-			if(!child.gameObject.activeSelf){}else{
+			if(child.gameObject.activeSelf){
 				Rect r;
 				
 				exSprite exS = child.GetComponent<exSprite>();
