@@ -8,7 +8,6 @@ public class ButtonTests : Host
 		UIBase();
 		SoundBank(2);
 		xUIButton b = Control<xUIButton>("button", 0, 0, 100, 50);
-		b.SSE = csound.SE_MENU_OK;
 		Down(0, 0);
 		Frames(3);
 		Gesture.RaiseTouchUp(0, Screen(0, 0));
